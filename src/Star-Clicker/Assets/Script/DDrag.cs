@@ -474,6 +474,22 @@ GameObject.Find("PickingSound").GetComponent<AudioSource>().Play();
             }
             
         }
+        if (Application.loadedLevel == 7 && (transform.name == "item2" || transform.name == "item1" || transform.name == "item3"))
+        {
+            Bounds jar = GameObject.Find("Rect").GetComponent<Renderer>().bounds;
+            if (curPosition.x > jar.min.x && curPosition.x < jar.max.x && curPosition.y > jar.min.y && curPosition.y < jar.max.y)
+            {
+                Destroy(GetComponent<DDrag>());
+                GameObject.Find("Hand1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0f);
+                Blendor_Scene blender = GameObject.Find("Blendor_Scene").GetComponent<Blendor_Scene>();
+                if (transform.name == "item2")
+                    blender.item1placing();
+                if (transform.name == "item1")
+                    blender.item1placing11();
+                if (transform.name == "item3")
+                    blender.item1placing2();
+            }
+        }
 
 
 
