@@ -144,6 +144,7 @@ public static class Runner
 				break;
 			case "parent":
 				made.transform.parent = Find (value).transform;
+				made.transform.localPosition = new Vector3 ();
 				break;
 			case "tag":
 				made.tag = value;

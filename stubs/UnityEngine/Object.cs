@@ -9,7 +9,10 @@ namespace UnityEngine
 {
 	public class Object
 	{
-		internal bool destroyed;
+		// Destroyed, or to be destroyed when the frame ends: it gets no more messages.
+		internal bool destroyed, destroying;
+
+		internal bool gone { get { return destroyed || destroying; } }
 
 		public virtual string name { get; set; }
 
