@@ -184,6 +184,8 @@ namespace UnityEngine
 		public Transform parent {
 			get { return parentTransform; }
 			set {
+				if (value == parentTransform)
+					return;
 				Vector3 world = position;
 				if (parentTransform != null)
 					parentTransform.children.Remove (this);
