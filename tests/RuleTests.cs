@@ -293,4 +293,32 @@ public class RuleTests
 		Assert.Contains ("Drill: active at 0.12,-2.31 scale 1,1 rotation 0 sprite \"\" alpha 1 order 0 scripts CollisionScript123,DDrag", output);
 		Assert.Contains ("Drillingparticles: active at 0,0 scale 1,1 rotation 0 order 33 particles stopped", output);
 	}
+
+	[Fact]
+	public void BoxesLoadTheTractorInTurnAndGarbageGoesInTheBox ()
+	{
+		string output = Runner.Run (JobTests.DropZone + """
+			object Tractor2 at=3,3
+			object stars1 particles
+			object PlacingSoound sound
+			object Arrow sprite
+			object Box at=-5,-5
+			object box1 sprite tag=boxes script=DDrag at=-4,2
+			object box2 sprite tag=boxes script=DDrag at=-4,0
+			object can sprite tag=garbage script=DDrag at=-4,-2
+			drag box1 0,0
+			drag box2 0,0
+			drag can 0,0
+			wait 1.5
+			show box1
+			show box2
+			show can
+			show Arrow
+			""");
+		Assert.Contains ("box1: active at 3.11,2.89 scale 1,1 rotation 102.9 sprite \"\" alpha 1 order 0 parent Tractor2", output);
+		Assert.Contains ("box2: active at 2.49,2.89", output);
+		Assert.Contains ("can: active at 0.87,-3.04 scale 1,1 rotation 0 sprite \"\" alpha 1 order 0 parent Box", output);
+		Assert.Contains ("Arrow: active at 0,0 scale 1,1 rotation 0 sprite \"\" alpha 0", output);
+		Assert.Equal (1, GameManager.Instance.counter);
+	}
 }
