@@ -9,12 +9,13 @@ namespace UnityEngine
 		public Vector2 size = new Vector2 (1, 1);
 		public int sortingOrder;
 
-		public Bounds bounds {
-			get {
-				Vector3 s = transform.lossyScale;
-				Vector3 half = new Vector3 (System.Math.Abs (size.x * s.x) / 2, System.Math.Abs (size.y * s.y) / 2, 0);
-				return new Bounds { min = transform.position - half, max = transform.position + half };
-			}
+		public Bounds bounds { get { return Box (transform, size); } }
+
+		internal static Bounds Box (Transform transform, Vector2 size)
+		{
+			Vector3 s = transform.lossyScale;
+			Vector3 half = new Vector3 (System.Math.Abs (size.x * s.x) / 2, System.Math.Abs (size.y * s.y) / 2, 0);
+			return new Bounds { min = transform.position - half, max = transform.position + half };
 		}
 	}
 
@@ -23,11 +24,7 @@ namespace UnityEngine
 		internal Bounds box {
 			get {
 				Renderer renderer = GetComponent<Renderer> ();
-				if (renderer != null)
-					return renderer.bounds;
-				Vector3 half = transform.lossyScale * 0.5f;
-				half = new Vector3 (System.Math.Abs (half.x), System.Math.Abs (half.y), 0);
-				return new Bounds { min = transform.position - half, max = transform.position + half };
+				return Renderer.Box (transform, renderer != null ? renderer.size : new Vector2 (1, 1));
 			}
 		}
 	}
