@@ -17,6 +17,11 @@ public static class Runner
 	static List<string> scene = new List<string> ();
 	static GameObject first;
 	static bool wired;
+	// The options that give an object a component of the engine or of tk2d.
+	static Dictionary<string, Type> parts = new Dictionary<string, Type> {
+		{ "sprite", typeof(tk2dSprite) }, { "collider", typeof(BoxCollider2D) }, { "sound", typeof(AudioSource) },
+		{ "particles", typeof(ParticleSystem) }, { "animator", typeof(tk2dSpriteAnimator) }, { "text", typeof(tk2dTextMesh) }
+	};
 
 	// A new run of the game: nothing saved yet, a new GameManager, no scene.
 	public static string Run (string script)
@@ -152,9 +157,6 @@ public static class Runner
 			case "off":
 				made.SetActive (false);
 				break;
-			case "sprite":
-				Get<tk2dSprite> (made);
-				break;
 			case "alpha":
 				Color color = Get<tk2dSprite> (made).color;
 				Get<tk2dSprite> (made).color = new Color (color.r, color.g, color.b, Number (value));
@@ -169,23 +171,12 @@ public static class Runner
 			case "disabled":
 				Get<tk2dButton> (made).enabled = false;
 				break;
-			case "collider":
-				Get<BoxCollider2D> (made);
-				break;
-			case "sound":
-				Get<AudioSource> (made);
-				break;
-			case "particles":
-				Get<ParticleSystem> (made);
-				break;
-			case "animator":
-				Get<tk2dSpriteAnimator> (made);
-				break;
-			case "text":
-				Get<tk2dTextMesh> (made);
-				break;
 			default:
-				throw new ArgumentException ("unknown option " + word);
+				if (!parts.ContainsKey (word))
+					throw new ArgumentException ("unknown option " + word);
+				if (!made.GetComponents<Component> ().Any (parts [word].IsInstanceOfType))
+					made.AddComponent (parts [word]);
+				break;
 			}
 		}
 	}
