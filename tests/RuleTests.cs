@@ -82,6 +82,9 @@ public class RuleTests
 		Assert.Contains ("tk2dCamera: active at 0,0 scale 1,1 rotation 0\n", output);
 		Assert.Contains ("Shoes5: active at 0.24,0.21 scale 0.4,0.4", output);
 		Assert.Contains ("tk2dCamera: active at 0,0 scale 1,1 rotation 0 parent BG", output);
+		output = Runner.Run (JobTests.DressUp (7, "Necklace3") + "drag Necklace3 0,0\nwait 1.2\nshow Necklace3");
+		Assert.DoesNotContain ("Exception", output);
+		Assert.Contains ("Necklace3: active at 0.24,0.21 scale 0.4,0.4", output);
 	}
 
 	[Fact]
@@ -161,7 +164,7 @@ public class RuleTests
 	}
 
 	[Fact]
-	public void KitchenGlassGoesIntoTheRect ()
+	public void KitchenGlassAndMeatGoToTheirPlaces ()
 	{
 		string output = Runner.Run ("""
 			level 4
@@ -189,6 +192,53 @@ public class RuleTests
 		Assert.Contains ("Arrow2: active at 0,0 scale 1,1 rotation 0 sprite \"\" alpha 0", output);
 		Assert.Contains ("Arrow7: active at 0,0 scale 1,1 rotation 0 sprite \"\" alpha 0", output);
 		Assert.Contains ("ClickSound: active at 0,0 scale 1,1 rotation 0 sound playing", output);
+		// Level 5 takes the glass into Rect1 only; level 7 into Rect once, until check18 is cleared.
+		output = Runner.Run ("""
+			level 5
+			object Glass sprite script=DDrag at=-3,-2
+			object Rect size=2,2 at=0,0
+			object Rect1 size=2,2 at=3,3
+			object PickingSound sound
+			object ClickSound sound
+			object Whitlelayewrs1 sprite
+			object frontsssss sprite
+			object Arrow2 sprite
+			object Arrow3 sprite
+			object Arrow4 sprite
+			drag Glass 0,0
+			show Glass
+			level 7
+			object Glass sprite script=DDrag at=-3,-2
+			object Rect size=2,2 at=0,0
+			object Arrow4 sprite
+			object Arrow9 sprite
+			object Waterlayer sprite
+			object frontlayerss sprite
+			""");
+		Assert.Contains ("Glass: active at -3,-2 scale 1,1 rotation 0 sprite \"\" alpha 1 order 34 scripts DDrag", output);
+		GameManager.Instance.check18 = true;
+		output = Runner.Play ("drag Glass 0,0\nshow Glass");
+		Assert.Contains ("Glass: active at -3,-2 scale 1,1 rotation 0 sprite \"\" alpha 1 order 14 scripts DDrag", output);
+		// While check30 is set, the meat goes to its second place once it reaches Rect1.
+		Runner.Run ("");
+		GameManager.Instance.check30 = true;
+		output = Runner.Play ("""
+			level 4
+			object Meet1 sprite script=DDrag at=-3,-2
+			object Rect1 size=2,2 at=0,0
+			object PickingSound sound
+			object ClickSound sound
+			object Arrow4 sprite
+			object Arrow5 sprite
+			object Arrow6 sprite
+			object Arrow8 sprite
+			drag Meet1 0,0
+			wait 0.6
+			show Meet1
+			""");
+		Assert.Contains ("in the rect 1", output);
+		Assert.Contains ("Meet1: active at 3.87,-1.1", output);
+		Assert.False (GameManager.Instance.check30);
 	}
 
 	[Fact]

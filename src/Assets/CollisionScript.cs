@@ -150,7 +150,7 @@ public class CollisionScript : MonoBehaviour
 						}
 						if (Application.loadedLevel == 7) {
 								if (other.gameObject.name == "Necklace3") {
-										GameObject.Find ("Dress1").transform.localScale = new Vector3 (0.4f, 0.4f, 0.4f);
+										GameObject.Find ("Necklace3").transform.localScale = new Vector3 (0.4f, 0.4f, 0.4f);
 										iTween.MoveTo (GameObject.Find ("Necklace3"), iTween.Hash ("x", 0.242f, "y", 0.21f, "time", 1f, "islocal", true, "delay", .1f, "easeType", iTween.EaseType.easeOutBounce, "looptype", iTween.LoopType.none));
 								}
 								if (other.gameObject.name == "Purse2") {

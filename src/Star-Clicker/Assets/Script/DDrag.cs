@@ -655,7 +655,7 @@ GameObject.Find("PickingSound").GetComponent<AudioSource>().Play();
                  }
              }
          }
-        if (transform.name == "Glass")
+        if (transform.name == "Glass" && Application.loadedLevel != 4 && Application.loadedLevel != 5 && Application.loadedLevel != 7)
         {
             if (curPosition.x > GameObject.Find("Rect").GetComponent<Renderer>().bounds.min.x)
             {
@@ -940,13 +940,12 @@ GameObject.Find("PickingSound").GetComponent<AudioSource>().Play();
                                 iTween.MoveTo(GameObject.Find("Meet1"), iTween.Hash("x", 3.866932f, "y", -1.1f, "time", 0.5f, "islocal", true, "delay", 0.0f, "easetype", iTween.EaseType.linear));
                                 GameObject.Find("ClickSound").GetComponent<AudioSource>().Play();
                                 GameManager.Instance.check15 = true;
-                              
+                                GameManager.Instance.check30 = false;
                             }
                         }
                     }
                 }
                 
-                GameManager.Instance.check30 = false;
             }
             if (transform.name == "Glass")
             { 
