@@ -1,5 +1,5 @@
 using UnityEngine;
-using UnityEngine;using System.Collections;
+using System.Collections;
 
 public class Farm_Scene : MonoBehaviour {
 
