@@ -1111,7 +1111,7 @@ public class CollisionScript123 : MonoBehaviour {
 			Destroy(GameObject.Find("Drill").GetComponent<BoxCollider2D>());
 			Destroy(GameObject.Find("Cracks1").GetComponent<BoxCollider2D>());
 			GameObject.Find("Drillingparticles").GetComponent<ParticleSystem>().Play();
-			GameObject.Find("Drillingparticles").GetComponent<ParticleSystem>().GetComponent<ParticleSystem>().GetComponent<Renderer>().sortingOrder=33;
+			GameObject.Find("Drillingparticles").GetComponent<Renderer>().sortingOrder=33;
 			GameObject.Find("DrillingSound").GetComponent<AudioSource>().Play();
 			iTween.Stop(GameObject.Find("Drill"));
 			GameManager.Instance.check24=true;
@@ -1135,7 +1135,7 @@ public class CollisionScript123 : MonoBehaviour {
 			GameObject.Find("Arrow4").GetComponent<tk2dSprite>().color=new  Color( 1,1,1,0);
 			GameObject.Find("Arrow4").transform.localScale=new Vector3(0,0,0);
 			GameObject.Find("Drillingparticles").GetComponent<ParticleSystem>().Play();
-			GameObject.Find("Drillingparticles").GetComponent<ParticleSystem>().GetComponent<ParticleSystem>().GetComponent<Renderer>().sortingOrder=33;
+			GameObject.Find("Drillingparticles").GetComponent<Renderer>().sortingOrder=33;
 			GameObject.Find("DrillingSound").GetComponent<AudioSource>().Play();
 			GameObject.Find("Drill").transform.localPosition=new Vector2(2.620125f,-1.391598f);
 			iTween.ScaleTo(GameObject.Find("Cracks3"),iTween.Hash("x",0f,"y",0f,"time",2,"easetype",iTween.EaseType.linear));
@@ -1167,7 +1167,7 @@ public class CollisionScript123 : MonoBehaviour {
 		Destroy(other1.gameObject.GetComponent<ScaleBtnEffect12>());
 		other1.gameObject.transform.localScale=new Vector3(0f,0f,0f);
 		other1.GetComponent<tk2dSprite>().color=new  Color( 1,1,1,0);
-		GameObject.Find("Basketparticles").GetComponent<ParticleSystem>().GetComponent<ParticleSystem>().GetComponent<Renderer>().sortingOrder=80;
+		GameObject.Find("Basketparticles").GetComponent<Renderer>().sortingOrder=80;
 		GameObject.Find("Basketparticles").GetComponent<ParticleSystem>().Play();
 		GameObject.Find("MoveSound1").GetComponent<AudioSource>().Play();
 		if (GameManager.Instance.counter==6) {

@@ -103,7 +103,6 @@ public class Drag : MonoBehaviour
 		{   
 				Vector3 curScreenPoint = new Vector3 (Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
 				Vector3 curPosition = Camera.main.ScreenToWorldPoint (curScreenPoint) + offset;
-				Vector3 curPosition1 = Camera.main.ScreenToWorldPoint (curScreenPoint);
 
 				if (gameObject.transform.name != "Frame1") {
 						gameObject.transform.position = curPosition;
@@ -117,8 +116,6 @@ public class Drag : MonoBehaviour
 	 
 		void OnMouseUp ()
 		{
-				Vector3 curScreenPoint = new Vector3 (Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
-				Vector3 curPosition = Camera.main.ScreenToWorldPoint (curScreenPoint);
 				Cursor.visible = true;
 				gameObject.transform.position = setPosOnUP;
 				if (Application.loadedLevel == 6) {

@@ -230,14 +230,14 @@ public class Blendor_Scene : MonoBehaviour {
 	{
 		yield return new WaitForSeconds(0.12f);
 		GameObject.Find("innerlayer").transform.localScale = new Vector3(1,1,1);
-		GameObject.Find("Mainlayer").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,UnityEngine.GameObject.Find("Mainlayer").GetComponent<tk2dSprite>().color.a+0.003f);
-		GameObject.Find("item1").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,UnityEngine.GameObject.Find("item1").GetComponent<tk2dSprite>().color.a-0.03f);
-		GameObject.Find("innerlayer").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,UnityEngine.GameObject.Find("innerlayer").GetComponent<tk2dSprite>().color.a-0.003f);
+		GameObject.Find("Mainlayer").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,GameObject.Find("Mainlayer").GetComponent<tk2dSprite>().color.a+0.003f);
+		GameObject.Find("item1").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,GameObject.Find("item1").GetComponent<tk2dSprite>().color.a-0.03f);
+		GameObject.Find("innerlayer").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,GameObject.Find("innerlayer").GetComponent<tk2dSprite>().color.a-0.003f);
 		yield return new WaitForSeconds(0.12f);
 		GameObject.Find("innerlayer").transform.localScale = new Vector3(-1,1,1);
-		GameObject.Find("Mainlayer").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,UnityEngine.GameObject.Find("Mainlayer").GetComponent<tk2dSprite>().color.a+0.03f);
-		GameObject.Find("item1").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,UnityEngine.GameObject.Find("item1").GetComponent<tk2dSprite>().color.a-0.03f);
-		GameObject.Find("innerlayer").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,UnityEngine.GameObject.Find("innerlayer").GetComponent<tk2dSprite>().color.a-0.03f);
+		GameObject.Find("Mainlayer").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,GameObject.Find("Mainlayer").GetComponent<tk2dSprite>().color.a+0.03f);
+		GameObject.Find("item1").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,GameObject.Find("item1").GetComponent<tk2dSprite>().color.a-0.03f);
+		GameObject.Find("innerlayer").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,GameObject.Find("innerlayer").GetComponent<tk2dSprite>().color.a-0.03f);
 		StartCoroutine(animationblender());
 	}
 
