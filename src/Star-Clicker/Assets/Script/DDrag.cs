@@ -32,12 +32,12 @@ public class DDrag : MonoBehaviour
         offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(
             new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z)
         );
-        var curPosition = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
-        Vector3 curPosition1 = Camera.main.ScreenToWorldPoint(curPosition) + offset;
+        var curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
+        Vector3 curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset;
         setPosOnUP = gameObject.transform.position;
         if (Application.loadedLevel == 8)
         {
-            gameObject.transform.position = new Vector2(curPosition1.x, curPosition1.y);
+            gameObject.transform.position = new Vector2(curPosition.x, curPosition.y);
         }
 
         if (transform.tag == "Player")
@@ -435,8 +435,8 @@ GameObject.Find("PickingSound").GetComponent<AudioSource>().Play();
 
     void OnMouseDrag()
     {
-        var curPosition1 = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
-        Vector3 curPosition = Camera.main.ScreenToWorldPoint(curPosition1) + offset;
+        var curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
+        Vector3 curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset;
         if (Application.loadedLevel == 8)
         {
             gameObject.transform.position = new Vector2(curPosition.x, curPosition.y);
@@ -1343,12 +1343,12 @@ GameObject.Find("PickingSound").GetComponent<AudioSource>().Play();
     void OnMouseUp()
     {
 
-        var curPosition = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
-        Vector3 curPosition1 = Camera.main.ScreenToWorldPoint(curPosition) + offset;
+        var curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
+        Vector3 curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset;
         gameObject.transform.position = setPosOnUP;
         if (Application.loadedLevel == 8)
         {
-            gameObject.transform.position = new Vector2(curPosition1.x, curPosition1.y);
+            gameObject.transform.position = new Vector2(curPosition.x, curPosition.y);
         }
         if (transform.name == "cane1")
         {
