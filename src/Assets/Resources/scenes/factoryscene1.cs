@@ -105,10 +105,10 @@ btn1.GetComponent<tk2dButton>().enabled=false;
 btn1.SetActive(false);
 btn2.SetActive(true);
 arrow1.SetActive(false);
-Invoke("nextbtnsss",2.0f);
+Invoke("showbtn3",2.0f);
 }
 
-void nextbtnsss(){
+void showbtn3(){
 arrow2.SetActive(true);
 btn3.GetComponent<tk2dButton>().enabled=true;
 }

@@ -32,9 +32,9 @@ btn1.GetComponent<tk2dButton>().enabled=false;
 btn1.SetActive(false);
 btn2.SetActive(true);
 arrow1.SetActive(false);
-Invoke("nextbtnsss",2.0f);
+Invoke("fillmilk",2.0f);
 }
-	void nextbtnsss() {
+	void fillmilk() {
 	
 		GameObject.Find("milkp").GetComponent<ParticleSystem>().Play();
 		GameObject.Find("milksound").GetComponent<AudioSource>().Play();
@@ -73,9 +73,9 @@ void btn2action1(){
 btn3.SetActive(false);
 btn4.SetActive(true);
 arrow3.SetActive(false);
-Invoke("nextbtnsss11",1);
+Invoke("shownextbtn",1);
 }
-	void nextbtnsss11(){
+	void shownextbtn(){
 	nextbtn.SetActive(true);
 	}
 

@@ -27,10 +27,10 @@ btn1.GetComponent<tk2dButton>().enabled=false;
 btn1.SetActive(false);
 btn2.SetActive(true);
 arrow1.SetActive(false);
-Invoke("nextbtnsss",2.0f);
+Invoke("showbtn5",2.0f);
 }
 
-	void nextbtnsss(){
+	void showbtn5(){
 	
 	
 	arrow2.SetActive(true);
@@ -43,10 +43,10 @@ Invoke("nextbtnsss",2.0f);
 
 	btn5.SetActive(false);
 btn6.SetActive(true);
-Invoke("arrowss",1.50f);
+Invoke("showbtn3",1.50f);
 	}
 	
-void arrowss(){	
+void showbtn3(){	
 	arrow3.SetActive(true);
 btn3.GetComponent<tk2dButton>().enabled=true;
 btn3.SetActive(true);
@@ -55,9 +55,9 @@ void btn2action(){
 btn3.SetActive(false);
 btn4.SetActive(true);
 arrow3.SetActive(false);
-Invoke("nextbtnsss11",1);
+Invoke("showenginebtn",1);
 }
-	void nextbtnsss11(){
+	void showenginebtn(){
 	
 	
 	enginebtn.GetComponent<tk2dButton>().enabled=true;

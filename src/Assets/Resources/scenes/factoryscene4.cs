@@ -56,7 +56,7 @@ arrow2.SetActive(false);
 		cane1.AddComponent<DDrag>();
 		cane1.AddComponent<ScaleBtnEffect12>();
 	}
-public void canefunctionssss(){
+public void placebowl(){
 		cane1.SetActive(false);
 		PlayerPrefs.SetInt("bowlplacing",PlayerPrefs.GetInt("bowlplacing")+1);
 	

@@ -22,9 +22,9 @@ btn1.GetComponent<tk2dButton>().enabled=false;
 btn1.SetActive(false);
 btn2.SetActive(true);
 arrow1.SetActive(false);
-Invoke("nextbtnsss",2.0f);
+Invoke("heatmilk",2.0f);
 }
-	void nextbtnsss(){
+	void heatmilk(){
 	
 	GameObject.Find("milkp1").GetComponent<ParticleSystem>().Play();
 		GameObject.Find("milkp").GetComponent<ParticleSystem>().Play();
@@ -46,13 +46,13 @@ void btn2action(){
 btn3.SetActive(false);
 btn4.SetActive(true);
 arrow2.SetActive(false);
-Invoke("nextbtnsss11",1);
+Invoke("emptytank",1);
 }
-	void nextbtnsss11(){
-	iTween.ScaleTo(GameObject.Find("layer"), iTween.Hash("x", 0f, "y",0f,"time", 9f, "delay", .1f,"easetype", iTween.EaseType.linear,"looptype",iTween.LoopType.none,"oncomplete", "filling11", "oncompletetarget", gameObject));
+	void emptytank(){
+	iTween.ScaleTo(GameObject.Find("layer"), iTween.Hash("x", 0f, "y",0f,"time", 9f, "delay", .1f,"easetype", iTween.EaseType.linear,"looptype",iTween.LoopType.none,"oncomplete", "shownextbtn", "oncompletetarget", gameObject));
 	}
 	
-	void filling11(){
+	void shownextbtn(){
 		nextbtn.SetActive(true);
 	}
 void nextbtnaction(){

@@ -21,9 +21,9 @@ public class factoryscene6 : MonoBehaviour {
 		btn1.SetActive(false);
 		btn2.SetActive(true);
 		arrow1.SetActive(false);
-		Invoke("nextbtnsss",2.0f);
+		Invoke("showt1",2.0f);
 	}
-	void nextbtnsss(){
+	void showt1(){
 		arrow2.SetActive(true);
 		t1.GetComponent<tk2dButton>().enabled=true;
 		

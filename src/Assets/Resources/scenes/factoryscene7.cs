@@ -26,10 +26,10 @@ void truebtns(){
 }
 void stopit(){
 		GameObject.Find("cane1").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("cane1").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("dry milk pack can"));
-		iTween.MoveTo(GameObject.Find("cane1"), iTween.Hash("x",9f,"time",3f, "delay",.1f,"easetype", iTween.EaseType.linear,"looptype",iTween.LoopType.none,"oncomplete", "finishss", "oncompletetarget", gameObject));
+		iTween.MoveTo(GameObject.Find("cane1"), iTween.Hash("x",9f,"time",3f, "delay",.1f,"easetype", iTween.EaseType.linear,"looptype",iTween.LoopType.none,"oncomplete", "nextcane", "oncompletetarget", gameObject));
 	}
 	
-	void finishss(){
+	void nextcane(){
 	
 	PlayerPrefs.SetInt("bowlplacing1",PlayerPrefs.GetInt("bowlplacing1")+1);
 	if(PlayerPrefs.GetInt("bowlplacing1")==4){

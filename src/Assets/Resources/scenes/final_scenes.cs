@@ -4,17 +4,17 @@ public class final_scenes : MonoBehaviour {
 public GameObject homebtn;
 	// Use this for initialization
 	void Start () {
-	iTween.MoveTo(GameObject.Find("truck"), iTween.Hash("x",6.16f,"time",7f, "delay",.1f,"easetype", iTween.EaseType.linear,"looptype",iTween.LoopType.none,"oncomplete", "nextbtnsssss", "oncompletetarget", gameObject));
+	iTween.MoveTo(GameObject.Find("truck"), iTween.Hash("x",6.16f,"time",7f, "delay",.1f,"easetype", iTween.EaseType.linear,"looptype",iTween.LoopType.none,"oncomplete", "showhomebtn", "oncompletetarget", gameObject));
 	
 	
 	}
 	
-	void nextbtnsssss(){
+	void showhomebtn(){
 		homebtn.SetActive(true);
 	GameObject.Find("tk2dCamera").transform.parent=GameObject.Find("final_scenes").transform;
-		iTween.MoveTo(GameObject.Find("truck"), iTween.Hash("x",9.08f,"time",2f, "delay",.1f,"easetype", iTween.EaseType.linear,"oncomplete", "nextbtnsssss12", "oncompletetarget", gameObject));
+		iTween.MoveTo(GameObject.Find("truck"), iTween.Hash("x",9.08f,"time",2f, "delay",.1f,"easetype", iTween.EaseType.linear,"oncomplete", "stoptyres", "oncompletetarget", gameObject));
 	}
-	void nextbtnsssss12(){
+	void stoptyres(){
 	iTween.Stop(GameObject.Find("tyre1"));
 	iTween.Stop(GameObject.Find("tyre"));
 	}

@@ -8,21 +8,21 @@ public class packing_scenes : MonoBehaviour {
 	}
 	void truckbtnaction(){
 		GameObject.Find("btntruck").GetComponent<tk2dButton>().enabled=false;
-		iTween.RotateTo(GameObject.Find("btntruck"), iTween.Hash("z",-90f, "time",2f, "delay",.1f,"easetype", iTween.EaseType.linear,"looptype",iTween.LoopType.none,"oncomplete", "finishss", "oncompletetarget", gameObject));
+		iTween.RotateTo(GameObject.Find("btntruck"), iTween.Hash("z",-90f, "time",2f, "delay",.1f,"easetype", iTween.EaseType.linear,"looptype",iTween.LoopType.none,"oncomplete", "opencover", "oncompletetarget", gameObject));
 	}
 	
-	void finishss(){
-		iTween.MoveTo(GameObject.Find("cover1"), iTween.Hash("y",-1.6f,"time",3f, "delay",.1f,"easetype", iTween.EaseType.linear,"looptype",iTween.LoopType.none,"oncomplete", "adddraag", "oncompletetarget", gameObject));
+	void opencover(){
+		iTween.MoveTo(GameObject.Find("cover1"), iTween.Hash("y",-1.6f,"time",3f, "delay",.1f,"easetype", iTween.EaseType.linear,"looptype",iTween.LoopType.none,"oncomplete", "adddrag", "oncompletetarget", gameObject));
 	
 	}
-		void adddraag(){
+		void adddrag(){
 		GameObject.Find("box1").AddComponent<DDrag>();
 						GameObject.Find("box1").AddComponent<ScaleBtnEffect12>();
 		}
-	public void finshboxing(){
-	iTween.MoveTo(GameObject.Find("cover1"), iTween.Hash("y",-0.27f,"time",3f, "delay",.1f,"easetype", iTween.EaseType.linear,"looptype",iTween.LoopType.none,"oncomplete", "nextbtnsssss", "oncompletetarget", gameObject));
+	public void finishboxing(){
+	iTween.MoveTo(GameObject.Find("cover1"), iTween.Hash("y",-0.27f,"time",3f, "delay",.1f,"easetype", iTween.EaseType.linear,"looptype",iTween.LoopType.none,"oncomplete", "shownextbtn", "oncompletetarget", gameObject));
 	}
-	void nextbtnsssss(){
+	void shownextbtn(){
 		nextbtn.SetActive(true);
 	}
 	void nextbtnaction(){

@@ -467,7 +467,7 @@ GameObject.Find("PickingSound").GetComponent<AudioSource>().Play();
 							GameObject.Find("factoryscene4").GetComponent<factoryscene4>().arrow3.SetActive(false);
                             iTween.MoveTo(GameObject.Find("cane1"), iTween.Hash("x", 2.268283f, "y", .622f, "time", 0.5f, "delay", 0.0f, "easetype", iTween.EaseType.linear));
                             GameObject.Find("cane1").transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
-							GameObject.Find("factoryscene4").GetComponent<factoryscene4>().canefunctionssss();
+							GameObject.Find("factoryscene4").GetComponent<factoryscene4>().placebowl();
                         }
                     }
                 }

@@ -68,9 +68,9 @@ public class Collisiontrigger154 : MonoBehaviour
     }
     void moveBackgrounds1()
     {
-        Invoke("scalinfgs", 0.8f);
+        Invoke("showboxslot", 0.8f);
     }
-    void scalinfgs()
+    void showboxslot()
     {
         Destroy(other1.gameObject);
         GameObject.Find("Box").transform.GetChild(GameManager.Instance.i).transform.localScale = new Vector3(1f, 1f, 1f);
@@ -79,11 +79,11 @@ public class Collisiontrigger154 : MonoBehaviour
             GameObject.Find("Box").transform.GetChild(GameManager.Instance.i).transform.localScale = new Vector3(0f, 0f, 0f);
         }
     }
-    void moveBackgrounds123()
+    void bottleplaced()
     {
-        Invoke("scalinfgs123",0.4f);
+        Invoke("showbox1slot",0.4f);
     }
-    void scalinfgs123()
+    void showbox1slot()
     {
         Destroy(other1.gameObject);
         GameObject.Find("Box1").transform.GetChild(GameManager.Instance.j).transform.localScale = new Vector3(1f, 1f, 1f);
@@ -142,7 +142,7 @@ public class Collisiontrigger154 : MonoBehaviour
             if (GameManager.Instance.i == 4)
             {
                 other1.transform.localPosition = new Vector2(1.161572f, -0.4975192f);
-                GameObject.Find("packing_scenes").GetComponent<packing_scenes>().finshboxing();
+                GameObject.Find("packing_scenes").GetComponent<packing_scenes>().finishboxing();
             }
         }
 
@@ -160,7 +160,7 @@ public class Collisiontrigger154 : MonoBehaviour
             other.gameObject.transform.localPosition = new Vector2(-3.862751f, 0.9598413f);
             other.gameObject.transform.localScale = new Vector3(0.7f, 0.7f, 0.7f);
             other.gameObject.transform.parent = transform;
-            iTween.MoveTo(other.gameObject, iTween.Hash("y", -0.67f, "time", 1f, "looptype", iTween.LoopType.none, "oncomplete", "moveBackgrounds123", "oncompletetarget", gameObject));
+            iTween.MoveTo(other.gameObject, iTween.Hash("y", -0.67f, "time", 1f, "looptype", iTween.LoopType.none, "oncomplete", "bottleplaced", "oncompletetarget", gameObject));
             if (GameManager.Instance.j == 9)
             {
                 iTween.MoveTo(GameObject.Find("Bottlesss1"), iTween.Hash("x", 12.4f, "time", 2f, "delay", 0.4f, "easeType", iTween.EaseType.linear, "looptype", iTween.LoopType.none));
