@@ -6,7 +6,7 @@ public class Flavour_Selection : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 	StartCoroutine(toolsparticles());	
-	StartCoroutine(coloorsanim());
+	StartCoroutine(coloursanim());
 
 
 		if(PlayerPrefs.GetInt("fruitlock")==1)
@@ -173,7 +173,7 @@ public class Flavour_Selection : MonoBehaviour {
 	}
 	 
 	
-	IEnumerator coloorsanim()
+	IEnumerator coloursanim()
 	{
 		
 		yield return new WaitForSeconds(0.12f);
@@ -184,7 +184,7 @@ public class Flavour_Selection : MonoBehaviour {
 		GameObject.Find("Title").GetComponent<tk2dSprite>().color=new Color(1,1,1,1);
 		yield return new WaitForSeconds(0.12f);
 		GameObject.Find("Title").GetComponent<tk2dSprite>().color=new Color(1,1,0f,1);
-		StartCoroutine(coloorsanim());
+		StartCoroutine(coloursanim());
 		
 		
 		

@@ -75,7 +75,7 @@ public class Blendor_Scene : MonoBehaviour {
 		iTween.RotateTo(GameObject.Find("hand"),iTween.Hash("z",-9f,"time",0.1f,"delay",0.1f,"easetype", iTween.EaseType.linear,"looptype",iTween.LoopType.pingPong));
 	
 		StartCoroutine(bowllayers());
-		StartCoroutine(eyesanmim());
+		StartCoroutine(eyesanim());
 	}
 
 	IEnumerator bowllayers()
@@ -87,7 +87,7 @@ public class Blendor_Scene : MonoBehaviour {
 		StartCoroutine(bowllayers());
 	}
 
-	IEnumerator eyesanmim()
+	IEnumerator eyesanim()
 	{
 		yield return new WaitForSeconds(0.34f);
 		GameObject.Find("closeeyes1").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,1f);
@@ -95,7 +95,7 @@ public class Blendor_Scene : MonoBehaviour {
 		yield return new WaitForSeconds(0.54f);
 		GameObject.Find("closeeyes1").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 		GameObject.Find("closeeyes2").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
-		StartCoroutine(eyesanmim());
+		StartCoroutine(eyesanim());
 	}
 
 	void handanddrag()
@@ -140,11 +140,11 @@ public class Blendor_Scene : MonoBehaviour {
 
 	public void item1placing11()
 	{
-		capzero1234();
+		dropfruit();
 		Debug.Log("function1");
 	}
 
-	void capzero1234()
+	void dropfruit()
 	{
 		iTween.MoveTo(GameObject.Find("item1"),iTween.Hash("y",-.14f,"time",1f,"islocal",true,"easetype", iTween.EaseType.linear,"oncomplete","capzero1","oncompletetarget",this.gameObject));
 	}
@@ -154,11 +154,11 @@ public class Blendor_Scene : MonoBehaviour {
 		Debug.Log("function2");
 		GameObject.Find("capsound").GetComponent<AudioSource>().Play();
 		iTween.RotateTo(GameObject.Find("cap"),iTween.Hash("z",0f,"time",1f,"easetype", iTween.EaseType.linear,"delay",0.1f));
-		Invoke("nextitemss13121",1f);
+		Invoke("nextitems11",1f);
 		GameObject.Find("taskcomplete").GetComponent<AudioSource>().Play();
 	}
 
-	void nextitemss13121()
+	void nextitems11()
 	{
 		GameObject.Find("Hand3").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,1f);
 		GameObject.Find("item3").AddComponent<DDrag>();
@@ -166,17 +166,17 @@ public class Blendor_Scene : MonoBehaviour {
 
 	public void item1placing2()
 	{
-		iTween.RotateTo(GameObject.Find("item3"),iTween.Hash("z",42.34f,"time",1f,"easetype", iTween.EaseType.linear,"delay",0.1f,"oncomplete","playmilkparticles11","oncompletetarget",this.gameObject));
+		iTween.RotateTo(GameObject.Find("item3"),iTween.Hash("z",42.34f,"time",1f,"easetype", iTween.EaseType.linear,"delay",0.1f,"oncomplete","playpowderparticles","oncompletetarget",this.gameObject));
 	}
 
-	void playmilkparticles11()
+	void playpowderparticles()
 	{
 		GameObject.Find("powderparticles").GetComponent<ParticleSystem>().Play();
 		GameObject.Find("powdersound").GetComponent<AudioSource>().Play();
-		iTween.ScaleTo(GameObject.Find("powder"),iTween.Hash("x",0f,"y",0f,"time",2.5f,"delay",0.3f,"easetype", iTween.EaseType.linear,"oncomplete","stopmilkparticle11","oncompletetarget",this.gameObject));
+		iTween.ScaleTo(GameObject.Find("powder"),iTween.Hash("x",0f,"y",0f,"time",2.5f,"delay",0.3f,"easetype", iTween.EaseType.linear,"oncomplete","stoppowderparticle","oncompletetarget",this.gameObject));
 	}
 
-	void stopmilkparticle11()
+	void stoppowderparticle()
 	{
 		GameObject.Find("powderparticles").GetComponent<ParticleSystem>().Stop();
 		GameObject.Find("powdersound").GetComponent<AudioSource>().Stop();
@@ -191,7 +191,7 @@ public class Blendor_Scene : MonoBehaviour {
 		GameObject.Find("taskcomplete").GetComponent<AudioSource>().Play();
 	}
 
-	void watcheyesandnneedle()
+	void watcheyesandneedle()
 	{
 		iTween.RotateTo(GameObject.Find("needle"),iTween.Hash("z",-360f,"time",6f,"easetype", iTween.EaseType.linear,"looptype",iTween.LoopType.loop,"delay",0.1f));
 		GameObject.Find("ticktick").GetComponent<AudioSource>().Play();
@@ -220,7 +220,7 @@ public class Blendor_Scene : MonoBehaviour {
 		GameObject.Find("button").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("arrow").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 		GameObject.Find("button").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("button").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("power on"));
-		iTween.MoveTo(GameObject.Find("Watch"),iTween.Hash("x",-0.64f,"y",0.99f,"time",1.2f,"delay",0.1f,"easetype", iTween.EaseType.easeOutBounce,"oncomplete","watcheyesandnneedle","oncompletetarget",this.gameObject));
+		iTween.MoveTo(GameObject.Find("Watch"),iTween.Hash("x",-0.64f,"y",0.99f,"time",1.2f,"delay",0.1f,"easetype", iTween.EaseType.easeOutBounce,"oncomplete","watcheyesandneedle","oncompletetarget",this.gameObject));
 		GameObject.Find("machineSound").GetComponent<AudioSource>().Play();
 		Invoke("stopblender",7.4f);
 		StartCoroutine(animationblender());
@@ -247,7 +247,7 @@ public class Blendor_Scene : MonoBehaviour {
 		iTween.Stop(GameObject.Find ("needle"));
 		iTween.RotateTo(GameObject.Find("needle"),iTween.Hash("z",0f,"time",3f,"easetype", iTween.EaseType.linear,"delay",0.1f));
 		GameObject.Find("ticktick").GetComponent<AudioSource>().Stop();
-		iTween.MoveTo(GameObject.Find("Watch"),iTween.Hash("x",-0.64f,"y",9.99f,"time",1.2f,"delay",0.7f,"easetype", iTween.EaseType.easeOutBounce,"oncomplete","watcheyesandnneedle11","oncompletetarget",this.gameObject));
+		iTween.MoveTo(GameObject.Find("Watch"),iTween.Hash("x",-0.64f,"y",9.99f,"time",1.2f,"delay",0.7f,"easetype", iTween.EaseType.easeOutBounce,"oncomplete","watcheyesandneedle11","oncompletetarget",this.gameObject));
 		GameObject.Find("machineSound").GetComponent<AudioSource>().Stop();
 		iTween.RotateTo(GameObject.Find("cap"),iTween.Hash("z",90f,"time",1f,"easetype", iTween.EaseType.linear,"delay",0.1f));
 		GameObject.Find("starsparticles").GetComponent<ParticleSystem>().Play();

@@ -74,13 +74,13 @@ public class Decoration_Scene : MonoBehaviour
 				}
 	
 	}
-	IEnumerator coloorsanim()
+	IEnumerator coloursanim()
 	{
 		yield return new WaitForSeconds (0.42f);
 		GameObject.Find ("BG").GetComponent<tk2dSprite> ().color = new Color (0.82f, 1, 1, 1);
 		yield return new WaitForSeconds (0.72f);
 		GameObject.Find ("BG").GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 1);
-		StartCoroutine (coloorsanim());
+		StartCoroutine (coloursanim());
 	}
 	// Update is called once per frame
 	void Update ()
@@ -188,7 +188,7 @@ public class Decoration_Scene : MonoBehaviour
 				Invoke("particles",1f);
 				Destroy (GameObject.Find ("Deco1").GetComponent<BoxCollider> ());
 				iTween.ScaleTo(GameObject.Find("Deco1"),iTween.Hash("x",1.1f,"y",1.1f,"time",1.5f,"delay",0.2f,"easetype",iTween.EaseType.linear));
-		iTween.MoveTo(GameObject.Find("Deco1"), iTween.Hash("path",iTweenPath.GetPath("path1"),"time",0.8f,"easeType",iTween.EaseType.easeOutElastic,"looptype",iTween.LoopType.none,"oncomplete","DDRAG","oncompletetarget",this.gameObject));
+		iTween.MoveTo(GameObject.Find("Deco1"), iTween.Hash("path",iTweenPath.GetPath("path1"),"time",0.8f,"easeType",iTween.EaseType.easeOutElastic,"looptype",iTween.LoopType.none,"oncomplete","dragdeco1","oncompletetarget",this.gameObject));
 	}
 	public void deco5()
 	{
@@ -198,7 +198,7 @@ public class Decoration_Scene : MonoBehaviour
 		Destroy (GameObject.Find ("Deco5").GetComponent<BoxCollider> ());
 		iTween.ScaleTo(GameObject.Find("Deco5"),iTween.Hash("x",1.1f,"y",1.1f,"time",1.5f,"delay",0.2f,"easetype",iTween.EaseType.linear));
 				Invoke("particles",1f);
-		iTween.MoveTo(GameObject.Find("Deco5"), iTween.Hash("path",iTweenPath.GetPath("path2"),"time",0.8f,"easeType",iTween.EaseType.easeOutElastic,"looptype",iTween.LoopType.none,"oncomplete","DDRAG4","oncompletetarget",this.gameObject));
+		iTween.MoveTo(GameObject.Find("Deco5"), iTween.Hash("path",iTweenPath.GetPath("path2"),"time",0.8f,"easeType",iTween.EaseType.easeOutElastic,"looptype",iTween.LoopType.none,"oncomplete","dragdeco5","oncompletetarget",this.gameObject));
 	}
 	public void deco7()
 	{
@@ -209,7 +209,7 @@ public class Decoration_Scene : MonoBehaviour
 		Destroy (GameObject.Find ("Deco7").GetComponent<BoxCollider> ());
 		iTween.ScaleTo(GameObject.Find("Deco7"),iTween.Hash("x",1f,"y",1f,"time",1.5f,"delay",0.2f,"easetype",iTween.EaseType.linear));
 				Invoke("particles",1f);
-		iTween.MoveTo(GameObject.Find("Deco7"), iTween.Hash("path",iTweenPath.GetPath("path3"),"time",0.8f,"easeType",iTween.EaseType.easeOutElastic,"looptype",iTween.LoopType.none,"oncomplete","DDRAG6","oncompletetarget",this.gameObject));
+		iTween.MoveTo(GameObject.Find("Deco7"), iTween.Hash("path",iTweenPath.GetPath("path3"),"time",0.8f,"easeType",iTween.EaseType.easeOutElastic,"looptype",iTween.LoopType.none,"oncomplete","dragdeco7","oncompletetarget",this.gameObject));
 	}
 	public void deco6()
 	{
@@ -220,7 +220,7 @@ public class Decoration_Scene : MonoBehaviour
 		Destroy (GameObject.Find ("Deco6").GetComponent<BoxCollider> ());
 				Invoke("particles",1f);
 		iTween.ScaleTo(GameObject.Find("Deco6"),iTween.Hash("x",1.7f,"y",1.7f,"time",1.5f,"delay",0.2f,"easetype",iTween.EaseType.linear));
-		iTween.MoveTo(GameObject.Find("Deco6"), iTween.Hash("path",iTweenPath.GetPath("path4"),"time",0.7f,"easeType",iTween.EaseType.easeOutElastic,"looptype",iTween.LoopType.none,"oncomplete","DDRAG5","oncompletetarget",this.gameObject));
+		iTween.MoveTo(GameObject.Find("Deco6"), iTween.Hash("path",iTweenPath.GetPath("path4"),"time",0.7f,"easeType",iTween.EaseType.easeOutElastic,"looptype",iTween.LoopType.none,"oncomplete","dragdeco6","oncompletetarget",this.gameObject));
 
 	}
 	public void deco2()
@@ -232,7 +232,7 @@ public class Decoration_Scene : MonoBehaviour
 
 		Destroy (GameObject.Find ("Deco2").GetComponent<BoxCollider> ());
 		iTween.ScaleTo(GameObject.Find("Deco2"),iTween.Hash("x",2f,"y",2f,"time",1.5f,"delay",0.2f,"easetype",iTween.EaseType.linear));
-		iTween.MoveTo(GameObject.Find("Deco2"), iTween.Hash("path",iTweenPath.GetPath("path5"),"time",0.7f,"easeType",iTween.EaseType.easeOutElastic,"looptype",iTween.LoopType.none,"oncomplete","DDRAG1","oncompletetarget",this.gameObject));
+		iTween.MoveTo(GameObject.Find("Deco2"), iTween.Hash("path",iTweenPath.GetPath("path5"),"time",0.7f,"easeType",iTween.EaseType.easeOutElastic,"looptype",iTween.LoopType.none,"oncomplete","dragdeco2","oncompletetarget",this.gameObject));
 	}
 	public void deco9()
 	{
@@ -243,7 +243,7 @@ public class Decoration_Scene : MonoBehaviour
 		Destroy (GameObject.Find ("Deco9").GetComponent<BoxCollider> ());
 				Invoke("particles",1f);
 		iTween.ScaleTo(GameObject.Find("Deco9"),iTween.Hash("x",1f,"y",1f,"time",1.5f,"delay",0.2f,"easetype",iTween.EaseType.linear));
-		iTween.MoveTo(GameObject.Find("Deco9"), iTween.Hash("path",iTweenPath.GetPath("path6"),"time",0.7f,"easeType",iTween.EaseType.easeOutElastic,"looptype",iTween.LoopType.none,"oncomplete","DDRAG8","oncompletetarget",this.gameObject));
+		iTween.MoveTo(GameObject.Find("Deco9"), iTween.Hash("path",iTweenPath.GetPath("path6"),"time",0.7f,"easeType",iTween.EaseType.easeOutElastic,"looptype",iTween.LoopType.none,"oncomplete","dragdeco9","oncompletetarget",this.gameObject));
 	}
 	public void deco8()
 	{
@@ -254,7 +254,7 @@ public class Decoration_Scene : MonoBehaviour
 		Destroy (GameObject.Find ("Deco8").GetComponent<BoxCollider> ());
 				Invoke("particles",1f);
 		iTween.ScaleTo(GameObject.Find("Deco8"),iTween.Hash("x",0.7f,"y",0.7f,"time",1.5f,"delay",0.2f,"easetype",iTween.EaseType.linear));
-		iTween.MoveTo(GameObject.Find("Deco8"), iTween.Hash("path",iTweenPath.GetPath("path7"),"time",0.7f,"easeType",iTween.EaseType.easeOutElastic,"looptype",iTween.LoopType.none,"oncomplete","DDRAG7","oncompletetarget",this.gameObject));
+		iTween.MoveTo(GameObject.Find("Deco8"), iTween.Hash("path",iTweenPath.GetPath("path7"),"time",0.7f,"easeType",iTween.EaseType.easeOutElastic,"looptype",iTween.LoopType.none,"oncomplete","dragdeco8","oncompletetarget",this.gameObject));
 	}
 	public void deco3()
 	{
@@ -265,7 +265,7 @@ public class Decoration_Scene : MonoBehaviour
 		Destroy (GameObject.Find ("Deco3").GetComponent<BoxCollider> ());
 				Invoke("particles",1f);
 		iTween.ScaleTo(GameObject.Find("Deco3"),iTween.Hash("x",1.1f,"y",1.1f,"time",1.5f,"delay",0.2f,"easetype",iTween.EaseType.linear));
-		iTween.MoveTo(GameObject.Find("Deco3"), iTween.Hash("path",iTweenPath.GetPath("path8"),"time",0.7f,"easeType",iTween.EaseType.easeOutElastic,"looptype",iTween.LoopType.none,"oncomplete","DDRAG2","oncompletetarget",this.gameObject));
+		iTween.MoveTo(GameObject.Find("Deco3"), iTween.Hash("path",iTweenPath.GetPath("path8"),"time",0.7f,"easeType",iTween.EaseType.easeOutElastic,"looptype",iTween.LoopType.none,"oncomplete","dragdeco3","oncompletetarget",this.gameObject));
 	}
 	public void deco4()
 	{
@@ -276,7 +276,7 @@ public class Decoration_Scene : MonoBehaviour
 		Destroy (GameObject.Find ("Deco4").GetComponent<BoxCollider> ());
 				Invoke("particles",1f);
 		iTween.ScaleTo(GameObject.Find("Deco4"),iTween.Hash("x",1.1f,"y",1.1f,"time",1.5f,"delay",0.2f,"easetype",iTween.EaseType.linear));
-		iTween.MoveTo(GameObject.Find("Deco4"), iTween.Hash("path",iTweenPath.GetPath("path9"),"time",0.7f,"easeType",iTween.EaseType.easeOutElastic,"looptype",iTween.LoopType.none,"oncomplete","DDRAG3","oncompletetarget",this.gameObject));
+		iTween.MoveTo(GameObject.Find("Deco4"), iTween.Hash("path",iTweenPath.GetPath("path9"),"time",0.7f,"easeType",iTween.EaseType.easeOutElastic,"looptype",iTween.LoopType.none,"oncomplete","dragdeco4","oncompletetarget",this.gameObject));
 	}
 	public void deco10()
 	{
@@ -287,60 +287,60 @@ public class Decoration_Scene : MonoBehaviour
 		Destroy (GameObject.Find ("Deco10").GetComponent<BoxCollider> ());
 				Invoke("particles",1f);
 		iTween.ScaleTo(GameObject.Find("Deco10"),iTween.Hash("x",0.7f,"y",0.7f,"time",1.5f,"delay",0.2f,"easetype",iTween.EaseType.linear));
-		iTween.MoveTo(GameObject.Find("Deco10"), iTween.Hash("path",iTweenPath.GetPath("path10"),"time",0.7f,"easeType",iTween.EaseType.easeOutElastic,"looptype",iTween.LoopType.none,"oncomplete","DDRAG9","oncompletetarget",this.gameObject));
+		iTween.MoveTo(GameObject.Find("Deco10"), iTween.Hash("path",iTweenPath.GetPath("path10"),"time",0.7f,"easeType",iTween.EaseType.easeOutElastic,"looptype",iTween.LoopType.none,"oncomplete","dragdeco10","oncompletetarget",this.gameObject));
 	}
 
-	void DDRAG()
+	void dragdeco1()
 	{
 		GameObject.Find ("Deco1").transform.parent = GameObject.Find ("BG").transform;
 		GameObject.Find ("Deco1").AddComponent<DDrag> ();
 	}
-	void DDRAG1()
+	void dragdeco2()
 	{
 		GameObject.Find ("Deco2").transform.parent = GameObject.Find ("BG").transform;
 		GameObject.Find ("Deco2").AddComponent<DDrag> ();
 	}
-	void DDRAG2()
+	void dragdeco3()
 	{
 		GameObject.Find ("Deco3").transform.parent = GameObject.Find ("BG").transform;
 		GameObject.Find ("Deco3").AddComponent<DDrag> ();
 	}
-	void DDRAG3()
+	void dragdeco4()
 	{
 		GameObject.Find ("Deco4").transform.parent = GameObject.Find ("BG").transform;
 		GameObject.Find ("Deco4").AddComponent<DDrag> ();
 	}
-	void DDRAG4()
+	void dragdeco5()
 	{
 		GameObject.Find ("Deco5").transform.parent = GameObject.Find ("BG").transform;
 		GameObject.Find ("Deco5").AddComponent<DDrag> ();
 	}
-	void DDRAG5()
+	void dragdeco6()
 	{
 		GameObject.Find ("Deco6").transform.parent = GameObject.Find ("BG").transform;
 		GameObject.Find ("Deco6").AddComponent<DDrag> ();
 	}
-	void DDRAG6()
+	void dragdeco7()
 	{
 		GameObject.Find ("Deco7").transform.parent = GameObject.Find ("BG").transform;
 		GameObject.Find ("Deco7").AddComponent<DDrag> ();
 	}
-	void DDRAG7()
+	void dragdeco8()
 	{
 		GameObject.Find ("Deco8").transform.parent = GameObject.Find ("BG").transform;
 		GameObject.Find ("Deco8").AddComponent<DDrag> ();
 	}
-	void DDRAG8()
+	void dragdeco9()
 	{
 		GameObject.Find ("Deco9").transform.parent = GameObject.Find ("BG").transform;
 		GameObject.Find ("Deco9").AddComponent<DDrag> ();
 	}
-	void DDRAG9()
+	void dragdeco10()
 	{
 		GameObject.Find ("Deco10").transform.parent = GameObject.Find ("BG").transform;
 		GameObject.Find ("Deco10").AddComponent<DDrag> ();
 	}
-	void DDRAG10()
+	void dragdeco11()
 	{
 		GameObject.Find ("Deco11").transform.parent = GameObject.Find ("BG").transform;
 		GameObject.Find ("Deco11").AddComponent<DDrag> ();
