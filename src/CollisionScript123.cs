@@ -65,13 +65,13 @@ public class CollisionScript123 : MonoBehaviour {
 		insect=GameObject.FindGameObjectsWithTag("Meeeets");
 
 	}
-	void scale12()
+	void resethurdle()
 	{
 		GameManager.Instance.check11=false;
 		GameObject.Find("Hurdle2").GetComponent<BoxCollider2D>().enabled=true;
 
 	}
-	void scale123()
+	void showcoins()
 	{
 		GameObject.Find("Coins").GetComponent<tk2dSprite>().color=new  Color( 1,1,1,1);
 		GameObject.Find("Coins3").GetComponent<tk2dSprite>().color=new  Color( 1,1,1,1);
@@ -103,7 +103,7 @@ public class CollisionScript123 : MonoBehaviour {
 
 
 	}
-	void hellow1()
+	void showreplaybtn()
 	{
 		GameObject.Find("Replaybtn").AddComponent<DownArrowEffect>();
 		GameObject.Find("String").transform.localScale=new Vector3(0,0,0);
@@ -168,12 +168,12 @@ public class CollisionScript123 : MonoBehaviour {
 		GameObject.Find("Cookie9").GetComponent<tk2dSprite>().color=new  Color( 1,1,1,1);		
 	}
 
-	void Nextscness()
+	void nextscene()
 	{
 
 		Application.LoadLevel(1);
 	}
-	void scalingss()
+	void scaleitems()
 	{
 
 		foreach(GameObject x in insect)
@@ -258,26 +258,26 @@ public class CollisionScript123 : MonoBehaviour {
 				GameObject.Find("openmouth").GetComponent<tk2dSpriteAnimator>().Play();
 				iTween.ScaleTo(GameObject.Find("Baar1"),iTween.Hash("y",0.2f,"time",1,"easetype",iTween.EaseType.linear,"loopType",iTween.LoopType.none));			
 
-				Invoke("scalingss",2);
+				Invoke("scaleitems",2);
 			}
 
 			if (GameManager.Instance.counter==2) {
 
 				iTween.ScaleTo(GameObject.Find("Baar1"),iTween.Hash("y",0.4f,"time",1,"easetype",iTween.EaseType.linear,"loopType",iTween.LoopType.none));			
 				
-				Invoke("scalingss",2);
+				Invoke("scaleitems",2);
 				
 			}
 			if (GameManager.Instance.counter==3) {
 				iTween.ScaleTo(GameObject.Find("Baar1"),iTween.Hash("y",0.6f,"time",1,"easetype",iTween.EaseType.linear,"loopType",iTween.LoopType.none));			
 				
-				Invoke("scalingss",2);
+				Invoke("scaleitems",2);
 				
 			}
 			if (GameManager.Instance.counter==4) {
 				iTween.ScaleTo(GameObject.Find("Baar1"),iTween.Hash("y",0.8f,"time",1,"easetype",iTween.EaseType.linear,"loopType",iTween.LoopType.none));			
 				
-				Invoke("scalingss",2);
+				Invoke("scaleitems",2);
 				
 			}
 			if (GameManager.Instance.counter==5) {
@@ -398,7 +398,7 @@ public class CollisionScript123 : MonoBehaviour {
 			Destroy(GameObject.Find("Upbtn").GetComponent<ScaleBtnEffect>());
 			Destroy(GameObject.Find("Downbtn").GetComponent<ScaleBtnEffect>());
 			GameObject.Find("Explosion03c").GetComponent<ParticleSystem>().Play();
-			Invoke("Nextscness",3);
+			Invoke("nextscene",3);
 			
 		}
 
@@ -433,7 +433,7 @@ public class CollisionScript123 : MonoBehaviour {
 			Destroy(GameObject.Find("Upbtn").GetComponent<ScaleBtnEffect>());
 			Destroy(GameObject.Find("Downbtn").GetComponent<ScaleBtnEffect>());
 			GameObject.Find("Explosion03c").GetComponent<ParticleSystem>().Play();
-			Invoke("Nextscness",3);
+			Invoke("nextscene",3);
 
 		}
 		if (other.gameObject.name=="Car (2)1") 
@@ -467,7 +467,7 @@ public class CollisionScript123 : MonoBehaviour {
 			Destroy(GameObject.Find("Upbtn").GetComponent<ScaleBtnEffect>());
 			Destroy(GameObject.Find("Downbtn").GetComponent<ScaleBtnEffect>());
 			GameObject.Find("Explosion03c").GetComponent<ParticleSystem>().Play();
-			Invoke("Nextscness",3);
+			Invoke("nextscene",3);
 		}
 		if (other.gameObject.name=="Car (3)") 
 		{
@@ -500,7 +500,7 @@ public class CollisionScript123 : MonoBehaviour {
 			Destroy(GameObject.Find("Upbtn").GetComponent<ScaleBtnEffect>());
 			Destroy(GameObject.Find("Downbtn").GetComponent<ScaleBtnEffect>());
 			GameObject.Find("Explosion03c").GetComponent<ParticleSystem>().Play();
-			Invoke("Nextscness",3);
+			Invoke("nextscene",3);
 
 		}
 
@@ -539,7 +539,7 @@ public class CollisionScript123 : MonoBehaviour {
 			Destroy(GameObject.Find("Upbtn").GetComponent<ScaleBtnEffect>());
 			Destroy(GameObject.Find("Downbtn").GetComponent<ScaleBtnEffect>());
 			GameObject.Find("Explosion03c").GetComponent<ParticleSystem>().Play();
-			Invoke("Nextscness",3);
+			Invoke("nextscene",3);
 
 		}
 		if (other.gameObject.name=="Car") 
@@ -571,7 +571,7 @@ public class CollisionScript123 : MonoBehaviour {
 			GameObject.Find("coverupsound12").GetComponent<AudioSource>().Play();
 			GameObject.Find("coverupsound121").GetComponent<AudioSource>().Play();
 			GameObject.Find("Explosion03c").GetComponent<ParticleSystem>().Play();
-			Invoke("Nextscness",3);
+			Invoke("nextscene",3);
 			
 			
 		}
@@ -602,7 +602,7 @@ public class CollisionScript123 : MonoBehaviour {
 			GameObject.Find("coverupsound12").GetComponent<AudioSource>().Play();
 			GameObject.Find("coverupsound121").GetComponent<AudioSource>().Play();
 			GameObject.Find("Explosion03c").GetComponent<ParticleSystem>().Play();
-			Invoke("Nextscness",3);
+			Invoke("nextscene",3);
 			
 			
 		}
@@ -724,7 +724,7 @@ public class CollisionScript123 : MonoBehaviour {
 		{ 
 			GameObject.Find("Hurdle2").GetComponent<BoxCollider2D>().enabled=false;
 			if (!GameManager.Instance.check11) {
-				Invoke("scale12",2);
+				Invoke("resethurdle",2);
 				GameManager.Instance.check11=true;
 			}
 		
@@ -776,7 +776,7 @@ public class CollisionScript123 : MonoBehaviour {
 		{
 			other.gameObject.GetComponent<BoxCollider2D>().enabled=false;
 			other.gameObject.GetComponent<tk2dSprite>().color=new  Color( 1,1,1,0);
-			Invoke("scale123",2);
+			Invoke("showcoins",2);
 			other1=other.gameObject;
 			GameManager.Instance.new1counter++;
 			if(GameManager.Instance.new1counter==25)
@@ -859,7 +859,7 @@ public class CollisionScript123 : MonoBehaviour {
 			GameObject.Find("String").transform.parent=other.gameObject.transform;
 			GameObject.Find("GameoverSound").GetComponent<AudioSource>().Play();
 			GameObject.Find("Text").transform.localScale=new Vector3(1f,1f,1f);
-			iTween.MoveTo(GameObject.Find("Replaybtn"),iTween.Hash("y",-1.16f,"time",0.7f,"easetype",iTween.EaseType.easeInBounce,"oncomplete","hellow1","oncompletetarget",gameObject));
+			iTween.MoveTo(GameObject.Find("Replaybtn"),iTween.Hash("y",-1.16f,"time",0.7f,"easetype",iTween.EaseType.easeInBounce,"oncomplete","showreplaybtn","oncompletetarget",gameObject));
 		}
 
 		if (other.gameObject.name=="powder1") 
@@ -1119,7 +1119,7 @@ public class CollisionScript123 : MonoBehaviour {
 			GameObject.Find("Arrow3").GetComponent<tk2dSprite>().color=new  Color( 1,1,1,0);
 			GameObject.Find("Arrow3").transform.localScale=new Vector3(0,0,0);
 			iTween.ScaleTo(GameObject.Find("Cracks1"),iTween.Hash("x",0f,"y",0f,"time",2,"easetype",iTween.EaseType.linear));
-			iTween.MoveTo(GameObject.Find("Drill"),iTween.Hash("path",iTweenPath.GetPath("path2"),"time",6f,"easeType",iTween.EaseType.linear,"looptype",iTween.LoopType.loop,"oncomplete","addeffect123","oncompletetarget",gameObject));
+			iTween.MoveTo(GameObject.Find("Drill"),iTween.Hash("path",iTweenPath.GetPath("path2"),"time",6f,"easeType",iTween.EaseType.linear,"looptype",iTween.LoopType.loop,"oncomplete","drilldone","oncompletetarget",gameObject));
 		}
 
 		
@@ -1139,7 +1139,7 @@ public class CollisionScript123 : MonoBehaviour {
 			GameObject.Find("DrillingSound").GetComponent<AudioSource>().Play();
 			GameObject.Find("Drill").transform.localPosition=new Vector2(2.620125f,-1.391598f);
 			iTween.ScaleTo(GameObject.Find("Cracks3"),iTween.Hash("x",0f,"y",0f,"time",2,"easetype",iTween.EaseType.linear));
-			iTween.MoveTo(GameObject.Find("Drill"),iTween.Hash("path",iTweenPath.GetPath("path3"),"time",6f,"easeType",iTween.EaseType.linear,"looptype",iTween.LoopType.loop,"oncomplete","addeffect123","oncompletetarget",gameObject));
+			iTween.MoveTo(GameObject.Find("Drill"),iTween.Hash("path",iTweenPath.GetPath("path3"),"time",6f,"easeType",iTween.EaseType.linear,"looptype",iTween.LoopType.loop,"oncomplete","drilldone","oncompletetarget",gameObject));
 		}
 	}
 
@@ -1147,11 +1147,11 @@ public class CollisionScript123 : MonoBehaviour {
 	{
 
 	}
-	void addeffect123()
+	void drilldone()
 	{
-		Invoke("stopdrilling1233",1.3f);
+		Invoke("stopdrilling",1.3f);
 	}
-	void stopdrilling1233() 
+	void stopdrilling() 
 	{
 		GameObject.Find("Drill").transform.localPosition=new Vector2(0.1173932f,-2.309709f);
 		

@@ -9,7 +9,7 @@ public class Farm_Scene : MonoBehaviour {
 		iTween.MoveTo(GameObject.Find("Arrow6"),iTween.Hash("x",-2.021405f,"y",-0.8836632f,"time",0.8f,"delay",0.1f,"easetype",iTween.EaseType.linear,"looptype",iTween.LoopType.pingPong));
 		iTween.RotateTo(GameObject.Find("tree"),iTween.Hash("z",5f,"islocal",true,"time",8.0f,"delay",0.0f,"easetype",iTween.EaseType.linear,"looptype",iTween.LoopType.pingPong));
 		iTween.RotateTo(GameObject.Find("tree1"),iTween.Hash("z",5f,"islocal",true,"time",8.0f,"delay",0.2f,"easetype",iTween.EaseType.linear,"looptype",iTween.LoopType.pingPong));
-		StartCoroutine (eyesanmim());
+		StartCoroutine (eyesanim());
 
 	}
 	
@@ -17,7 +17,7 @@ public class Farm_Scene : MonoBehaviour {
 	void Update () {
 	 	 	
 	}
-	IEnumerator eyesanmim()
+	IEnumerator eyesanim()
 	{
 		yield return new WaitForSeconds (0.34f);
 		GameObject.Find ("closeyes").GetComponent<tk2dSprite> ().color = new Color (1,1,1,1);
@@ -27,7 +27,7 @@ public class Farm_Scene : MonoBehaviour {
 		GameObject.Find ("closeyes").GetComponent<tk2dSprite> ().color = new Color (1,1,1,0);
 		GameObject.Find ("closeyes1").GetComponent<tk2dSprite> ().color = new Color (1,1,1,0);
 		
-		StartCoroutine (eyesanmim());
+		StartCoroutine (eyesanim());
 	}
 	public void finish()
 	{
