@@ -18,6 +18,6 @@ public class GameManager
 	public bool test1, test2, test3;
 	public bool isBlackWire, isBlackWire1, isBlackWire2, isBlackWire3;
 	public bool isBlackWireDone, isBlackWireDone1, isBlackWireDone2, isBlackWireDone3;
-	public int counter, counter1, new1counter, Jeans_Count, Jeans_Count1, dresscounter, i, j;
+	public int counter, counter1, new1counter, Jeans_Count, Jeans_Count1, dresscounter, boxcounter, bottlecounter;
 	public int colourcounter, hand_Count, cap_Count, bag_count, bag_count1, scorecount;
 }

@@ -106,7 +106,7 @@ public class RuleTests
 		string output = Runner.Run (scene + "wait 2.5\nshow Bottlesss1\ndrag bottle8 0,0\nwait 2.5\nshow Bottlesss1");
 		Assert.Contains ("Bottlesss1: active at 5,0", output);
 		Assert.Contains ("Bottlesss1: active at 12.4,0", output);
-		Assert.Equal (9, GameManager.Instance.j);
+		Assert.Equal (9, GameManager.Instance.bottlecounter);
 	}
 
 	[Fact]

@@ -53,8 +53,8 @@ public class Collisiontrigger154 : MonoBehaviour
         GameManager.Instance.check27 = false;
         GameManager.Instance.check28 = false;
         GameManager.Instance.check29 = false;
-        GameManager.Instance.i = 0;
-        GameManager.Instance.j = 0;
+        GameManager.Instance.boxcounter = 0;
+        GameManager.Instance.bottlecounter = 0;
         GameManager.Instance.counter = 0;
         GameManager.Instance.dresscounter = 0;
         GameManager.Instance.Jeans_Count = 0;
@@ -73,10 +73,10 @@ public class Collisiontrigger154 : MonoBehaviour
     void showboxslot()
     {
         Destroy(other1.gameObject);
-        GameObject.Find("Box").transform.GetChild(GameManager.Instance.i).transform.localScale = new Vector3(1f, 1f, 1f);
-        if (GameManager.Instance.i == 30)
+        GameObject.Find("Box").transform.GetChild(GameManager.Instance.boxcounter).transform.localScale = new Vector3(1f, 1f, 1f);
+        if (GameManager.Instance.boxcounter == 30)
         {
-            GameObject.Find("Box").transform.GetChild(GameManager.Instance.i).transform.localScale = new Vector3(0f, 0f, 0f);
+            GameObject.Find("Box").transform.GetChild(GameManager.Instance.boxcounter).transform.localScale = new Vector3(0f, 0f, 0f);
         }
     }
     void bottleplaced()
@@ -86,10 +86,10 @@ public class Collisiontrigger154 : MonoBehaviour
     void showbox1slot()
     {
         Destroy(other1.gameObject);
-        GameObject.Find("Box1").transform.GetChild(GameManager.Instance.j).transform.localScale = new Vector3(1f, 1f, 1f);
-        if (GameManager.Instance.j == 30)
+        GameObject.Find("Box1").transform.GetChild(GameManager.Instance.bottlecounter).transform.localScale = new Vector3(1f, 1f, 1f);
+        if (GameManager.Instance.bottlecounter == 30)
         {
-            GameObject.Find("Box1").transform.GetChild(GameManager.Instance.j).transform.localScale = new Vector3(0f, 0f, 0f);
+            GameObject.Find("Box1").transform.GetChild(GameManager.Instance.bottlecounter).transform.localScale = new Vector3(0f, 0f, 0f);
         }
     }
     void OnTriggerEnter2D(Collider2D other)
@@ -115,31 +115,31 @@ public class Collisiontrigger154 : MonoBehaviour
             Destroy(other.gameObject.GetComponent<iTween>());
             other1 = other.gameObject;
             Destroy(other1.GetComponent<ScaleBtnEffect12>());
-            GameManager.Instance.i++;
+            GameManager.Instance.boxcounter++;
             Destroy(other1.GetComponent<DDrag>());
             other.gameObject.transform.localPosition = new Vector2(0f, 0f);
             GameObject.Find("arrow1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
          other1.transform.localScale = new Vector3(1f, 1f, 1f);
             
-            if (GameManager.Instance.i == 1)
+            if (GameManager.Instance.boxcounter == 1)
             {
                 other1.transform.localPosition = new Vector2(3.444525f, -0.5232502f);
                 GameObject.Find("box2").AddComponent<DDrag>();
                 GameObject.Find("box2").AddComponent<ScaleBtnEffect12>();
             }
-            if (GameManager.Instance.i == 2)
+            if (GameManager.Instance.boxcounter == 2)
             {
                 other1.transform.localPosition = new Vector2(2.595866f, -0.508652f);
                 GameObject.Find("box3").AddComponent<DDrag>();
                 GameObject.Find("box3").AddComponent<ScaleBtnEffect12>();
             }
-            if (GameManager.Instance.i == 3)
+            if (GameManager.Instance.boxcounter == 3)
             {
                 other1.transform.localPosition = new Vector2(1.929469f, -0.3926389f);
                 GameObject.Find("box4").AddComponent<DDrag>();
                 GameObject.Find("box4").AddComponent<ScaleBtnEffect12>();
             }
-            if (GameManager.Instance.i == 4)
+            if (GameManager.Instance.boxcounter == 4)
             {
                 other1.transform.localPosition = new Vector2(1.161572f, -0.4975192f);
                 GameObject.Find("packing_scenes").GetComponent<packing_scenes>().finishboxing();
@@ -153,7 +153,7 @@ public class Collisiontrigger154 : MonoBehaviour
             Destroy(other.gameObject.GetComponent<iTween>());
             other1 = other.gameObject;
             Destroy(other.gameObject.GetComponent<ScaleBtnEffect12>());
-            GameManager.Instance.j++;
+            GameManager.Instance.bottlecounter++;
             GameManager.Instance.counter++;
             Destroy(other.gameObject.GetComponent<DDrag>());
             GameObject.Find("bottleSound").GetComponent<AudioSource>().Play();
@@ -161,19 +161,19 @@ public class Collisiontrigger154 : MonoBehaviour
             other.gameObject.transform.localScale = new Vector3(0.7f, 0.7f, 0.7f);
             other.gameObject.transform.parent = transform;
             iTween.MoveTo(other.gameObject, iTween.Hash("y", -0.67f, "time", 1f, "looptype", iTween.LoopType.none, "oncomplete", "bottleplaced", "oncompletetarget", gameObject));
-            if (GameManager.Instance.j == 9)
+            if (GameManager.Instance.bottlecounter == 9)
             {
                 iTween.MoveTo(GameObject.Find("Bottlesss1"), iTween.Hash("x", 12.4f, "time", 2f, "delay", 0.4f, "easeType", iTween.EaseType.linear, "looptype", iTween.LoopType.none));
             }
-            if (GameManager.Instance.j == 15)
+            if (GameManager.Instance.bottlecounter == 15)
             {
                 iTween.MoveTo(GameObject.Find("Bottlesss1"), iTween.Hash("x", 18.36f, "time", 2f, "delay", 0.4f, "easeType", iTween.EaseType.linear, "looptype", iTween.LoopType.none));
             }
-            if (GameManager.Instance.j == 22)
+            if (GameManager.Instance.bottlecounter == 22)
             {
                 iTween.MoveTo(GameObject.Find("Bottlesss1"), iTween.Hash("x", 23.67f, "time", 2f, "delay", 0.4f, "easeType", iTween.EaseType.linear, "looptype", iTween.LoopType.none));
             }
-            if (GameManager.Instance.j == 29)
+            if (GameManager.Instance.bottlecounter == 29)
             {
                 other.gameObject.transform.localScale = new Vector3(0f, 0f, 0f);
                 iTween.MoveTo(GameObject.Find("Bottlesss1"), iTween.Hash("x", 25.67f, "time", 2f, "delay", 0.4f, "easeType", iTween.EaseType.linear, "looptype", iTween.LoopType.none));
