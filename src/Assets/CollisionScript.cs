@@ -221,69 +221,69 @@ public class CollisionScript : MonoBehaviour
 								}
 						}
 
-						if (UnityEngine.Application.loadedLevel == 11 && GameManager.Instance.counter == 4) {
-								UnityEngine.GameObject.Find ("tk2dCamera").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
-								UnityEngine.GameObject.Find ("Speedbtn1").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
-								UnityEngine.GameObject.Find ("Speedbtn").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
-								UnityEngine.GameObject.Find ("Baar").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
+						if (Application.loadedLevel == 11 && GameManager.Instance.counter == 4) {
+								GameObject.Find ("tk2dCamera").transform.parent = GameObject.Find ("BG").transform;
+								GameObject.Find ("Speedbtn1").transform.parent = GameObject.Find ("BG").transform;
+								GameObject.Find ("Speedbtn").transform.parent = GameObject.Find ("BG").transform;
+								GameObject.Find ("Baar").transform.parent = GameObject.Find ("BG").transform;
 						}	
 
-						if (UnityEngine.Application.loadedLevel == 9 && GameManager.Instance.counter == 4) {
-								UnityEngine.GameObject.Find ("tk2dCamera").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
-								UnityEngine.GameObject.Find ("Speedbtn1").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
-								UnityEngine.GameObject.Find ("Speedbtn").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
-								UnityEngine.GameObject.Find ("Baar").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
+						if (Application.loadedLevel == 9 && GameManager.Instance.counter == 4) {
+								GameObject.Find ("tk2dCamera").transform.parent = GameObject.Find ("BG").transform;
+								GameObject.Find ("Speedbtn1").transform.parent = GameObject.Find ("BG").transform;
+								GameObject.Find ("Speedbtn").transform.parent = GameObject.Find ("BG").transform;
+								GameObject.Find ("Baar").transform.parent = GameObject.Find ("BG").transform;
 						}	
-						if (UnityEngine.Application.loadedLevel == 10 && GameManager.Instance.counter == 4) {
-								UnityEngine.GameObject.Find ("tk2dCamera").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
-								UnityEngine.GameObject.Find ("Speedbtn1").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
-								UnityEngine.GameObject.Find ("Speedbtn").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
-								UnityEngine.GameObject.Find ("Baar").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
+						if (Application.loadedLevel == 10 && GameManager.Instance.counter == 4) {
+								GameObject.Find ("tk2dCamera").transform.parent = GameObject.Find ("BG").transform;
+								GameObject.Find ("Speedbtn1").transform.parent = GameObject.Find ("BG").transform;
+								GameObject.Find ("Speedbtn").transform.parent = GameObject.Find ("BG").transform;
+								GameObject.Find ("Baar").transform.parent = GameObject.Find ("BG").transform;
 						}
 
-						if (UnityEngine.Application.loadedLevel == 2 && GameManager.Instance.counter == 3) {
-								UnityEngine.GameObject.Find ("tk2dCamera").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
-								UnityEngine.GameObject.Find ("Speedbtn1").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
-								UnityEngine.GameObject.Find ("Speedbtn").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
-								UnityEngine.GameObject.Find ("Baar").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
+						if (Application.loadedLevel == 2 && GameManager.Instance.counter == 3) {
+								GameObject.Find ("tk2dCamera").transform.parent = GameObject.Find ("BG").transform;
+								GameObject.Find ("Speedbtn1").transform.parent = GameObject.Find ("BG").transform;
+								GameObject.Find ("Speedbtn").transform.parent = GameObject.Find ("BG").transform;
+								GameObject.Find ("Baar").transform.parent = GameObject.Find ("BG").transform;
 						}
 
-						if (UnityEngine.Application.loadedLevel == 3 && GameManager.Instance.counter == 3) {
-								UnityEngine.GameObject.Find ("tk2dCamera").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
-								UnityEngine.GameObject.Find ("Speedbtn1").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
-								UnityEngine.GameObject.Find ("Speedbtn").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
-								UnityEngine.GameObject.Find ("Baar").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
+						if (Application.loadedLevel == 3 && GameManager.Instance.counter == 3) {
+								GameObject.Find ("tk2dCamera").transform.parent = GameObject.Find ("BG").transform;
+								GameObject.Find ("Speedbtn1").transform.parent = GameObject.Find ("BG").transform;
+								GameObject.Find ("Speedbtn").transform.parent = GameObject.Find ("BG").transform;
+								GameObject.Find ("Baar").transform.parent = GameObject.Find ("BG").transform;
 						}
-						if (UnityEngine.Application.loadedLevel == 4 && GameManager.Instance.counter == 3) {
-								UnityEngine.GameObject.Find ("tk2dCamera").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
-								UnityEngine.GameObject.Find ("Speedbtn1").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
-								UnityEngine.GameObject.Find ("Speedbtn").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
-								UnityEngine.GameObject.Find ("Baar").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
+						if (Application.loadedLevel == 4 && GameManager.Instance.counter == 3) {
+								GameObject.Find ("tk2dCamera").transform.parent = GameObject.Find ("BG").transform;
+								GameObject.Find ("Speedbtn1").transform.parent = GameObject.Find ("BG").transform;
+								GameObject.Find ("Speedbtn").transform.parent = GameObject.Find ("BG").transform;
+								GameObject.Find ("Baar").transform.parent = GameObject.Find ("BG").transform;
 						}
 
-						if (UnityEngine.Application.loadedLevel == 5 && GameManager.Instance.counter == 3) {
-								UnityEngine.GameObject.Find ("tk2dCamera").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
-								UnityEngine.GameObject.Find ("Speedbtn1").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
-								UnityEngine.GameObject.Find ("Speedbtn").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
-								UnityEngine.GameObject.Find ("Baar").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
+						if (Application.loadedLevel == 5 && GameManager.Instance.counter == 3) {
+								GameObject.Find ("tk2dCamera").transform.parent = GameObject.Find ("BG").transform;
+								GameObject.Find ("Speedbtn1").transform.parent = GameObject.Find ("BG").transform;
+								GameObject.Find ("Speedbtn").transform.parent = GameObject.Find ("BG").transform;
+								GameObject.Find ("Baar").transform.parent = GameObject.Find ("BG").transform;
 						}
-						if (UnityEngine.Application.loadedLevel == 6 && GameManager.Instance.counter == 3) {
-								UnityEngine.GameObject.Find ("tk2dCamera").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
-								UnityEngine.GameObject.Find ("Speedbtn1").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
-								UnityEngine.GameObject.Find ("Speedbtn").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
-								UnityEngine.GameObject.Find ("Baar").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
+						if (Application.loadedLevel == 6 && GameManager.Instance.counter == 3) {
+								GameObject.Find ("tk2dCamera").transform.parent = GameObject.Find ("BG").transform;
+								GameObject.Find ("Speedbtn1").transform.parent = GameObject.Find ("BG").transform;
+								GameObject.Find ("Speedbtn").transform.parent = GameObject.Find ("BG").transform;
+								GameObject.Find ("Baar").transform.parent = GameObject.Find ("BG").transform;
 						}
-						if (UnityEngine.Application.loadedLevel == 7 && GameManager.Instance.counter == 3) {
-								UnityEngine.GameObject.Find ("tk2dCamera").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
-								UnityEngine.GameObject.Find ("Speedbtn1").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
-								UnityEngine.GameObject.Find ("Speedbtn").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
-								UnityEngine.GameObject.Find ("Baar").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
+						if (Application.loadedLevel == 7 && GameManager.Instance.counter == 3) {
+								GameObject.Find ("tk2dCamera").transform.parent = GameObject.Find ("BG").transform;
+								GameObject.Find ("Speedbtn1").transform.parent = GameObject.Find ("BG").transform;
+								GameObject.Find ("Speedbtn").transform.parent = GameObject.Find ("BG").transform;
+								GameObject.Find ("Baar").transform.parent = GameObject.Find ("BG").transform;
 						}
-						if (UnityEngine.Application.loadedLevel == 8 && GameManager.Instance.counter == 3) {
-								UnityEngine.GameObject.Find ("tk2dCamera").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
-								UnityEngine.GameObject.Find ("Speedbtn1").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
-								UnityEngine.GameObject.Find ("Speedbtn").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
-								UnityEngine.GameObject.Find ("Baar").transform.parent = UnityEngine.GameObject.Find ("BG").transform;
+						if (Application.loadedLevel == 8 && GameManager.Instance.counter == 3) {
+								GameObject.Find ("tk2dCamera").transform.parent = GameObject.Find ("BG").transform;
+								GameObject.Find ("Speedbtn1").transform.parent = GameObject.Find ("BG").transform;
+								GameObject.Find ("Speedbtn").transform.parent = GameObject.Find ("BG").transform;
+								GameObject.Find ("Baar").transform.parent = GameObject.Find ("BG").transform;
 						}
 				}
 		}
