@@ -416,8 +416,10 @@ public class JobTests
 			show Watch
 			wait 5.6
 			show starsparticles
-			wait 2
 			""");
+		float alpha = GameObject.Find ("Mainlayer").GetComponent<tk2dSprite> ().color.a;
+		Runner.Play ("wait 0.5");
+		Assert.Equal (alpha, GameObject.Find ("Mainlayer").GetComponent<tk2dSprite> ().color.a);
 		Assert.Contains ("Character: active at 2.84,-0.33", output);
 		Assert.Contains ("item1: active at -3,-2 scale 1,1 rotation 0 sprite \"strawbery\"", output);
 		Assert.Contains ("innerlayer: active at 0,0 scale 1,1.4", output);
@@ -427,7 +429,7 @@ public class JobTests
 		Assert.Contains ("Watch: active at -0.64,0.99", output);
 		Assert.Contains ("starsparticles: active at 0,0 scale 1,1 rotation 0 order 0 particles playing", output);
 		Assert.Contains ("function1\nfunction2\n", output);
-		Assert.EndsWith ("LoadLevel 8\n", output);
+		Assert.EndsWith ("LoadLevel 8\n", Runner.Play ("wait 1.5"));
 	}
 
 	[Fact]
@@ -732,6 +734,10 @@ public class JobTests
 			object slot2 parent=Box1 scale=0,0
 			object soap sprite tag=Soaps script=DDrag at=-4,2
 			object bottle sprite tag=Fillbottle1 script=DDrag at=-4,0
+			object slot3 parent=Box1 scale=0,0
+			object slot4 parent=Box1 scale=0,0
+			object bottle2 sprite tag=Fillbottle1 script=DDrag at=-4,1
+			object bottle3 sprite tag=Fillbottle1 script=DDrag at=-4,-1
 			object lolly sprite tag=Lollypop script=DDrag at=-4,-2
 			object cookie sprite tag=FinalCookie script=DDrag at=4,-2
 			drag soap 0,0
@@ -749,6 +755,10 @@ public class JobTests
 			show cookie
 			show soap
 			show bottle
+			drag bottle2 0,0
+			drag bottle3 0,0
+			wait 1.5
+			show bottle2
 			""");
 		Assert.Contains ("MainLayers: active at 0,0 scale 1,1 rotation 0 sprite \"\" alpha 0", output);
 		Assert.Contains ("bottleSound: active at 0,0 scale 1,1 rotation 0 sound playing", output);
@@ -758,6 +768,7 @@ public class JobTests
 		Assert.Contains ("cookie: active at 0.71,-2.7 scale 1,1 rotation 0 sprite \"\" alpha 1 order 0 parent BG", output);
 		Assert.Contains ("error: show soap: no object soap", output);
 		Assert.Contains ("error: show bottle: no object bottle", output);
+		Assert.Contains ("error: show bottle2: no object bottle2", output);
 	}
 
 	public const string Wires = """

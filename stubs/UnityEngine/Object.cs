@@ -85,9 +85,9 @@ namespace UnityEngine
 			return components.OfType<T> ().ToArray ();
 		}
 
-		public void SendMessage (string methodName)
+		public void SendMessage (string methodName, object value = null)
 		{
-			Engine.Send (this, methodName, null, false);
+			Engine.Send (this, methodName, value, false);
 		}
 
 		public static GameObject Find (string name)
@@ -156,6 +156,16 @@ namespace UnityEngine
 		public void StartCoroutine (IEnumerator routine)
 		{
 			Engine.Step (this, routine);
+		}
+
+		public void StartCoroutine (string methodName)
+		{
+			Engine.Step (this, (IEnumerator)Engine.Method (GetType (), methodName).Invoke (this, null), methodName);
+		}
+
+		public void StopCoroutine (string methodName)
+		{
+			Engine.StopCoroutine (this, methodName);
 		}
 
 		public static void print (object message)

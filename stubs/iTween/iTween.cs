@@ -1,7 +1,8 @@
 // Replacement for iTween, the tweening plug-in for Unity (not served by any registry here), written
 // from its callers: MoveTo (position, x/y/z, path), RotateTo, ScaleTo and ShakeScale, with time,
-// delay, easetype, looptype, islocal, oncomplete and oncompletetarget. Each tween is an iTween
-// component on its object, run by its Update; a new tween of the same kind replaces the old one.
+// delay, easetype, looptype, islocal, oncomplete, oncompletetarget and oncompleteparams. Each tween is
+// an iTween component on its object, run by its Update; a new tween of the same kind replaces the old
+// one.
 using System;
 using System.Collections;
 using System.Linq;
@@ -137,7 +138,7 @@ public class iTween : MonoBehaviour
 			backward = !backward;
 		if (args.Contains ("oncomplete")) {
 			GameObject target = args.Contains ("oncompletetarget") ? (GameObject)args ["oncompletetarget"] : gameObject;
-			target.SendMessage ((string)args ["oncomplete"]);
+			target.SendMessage ((string)args ["oncomplete"], args ["oncompleteparams"]);
 		}
 	}
 

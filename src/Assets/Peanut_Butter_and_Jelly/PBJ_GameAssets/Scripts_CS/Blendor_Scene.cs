@@ -223,7 +223,7 @@ public class Blendor_Scene : MonoBehaviour {
 		iTween.MoveTo(GameObject.Find("Watch"),iTween.Hash("x",-0.64f,"y",0.99f,"time",1.2f,"delay",0.1f,"easetype", iTween.EaseType.easeOutBounce,"oncomplete","watcheyesandneedle","oncompletetarget",this.gameObject));
 		GameObject.Find("machineSound").GetComponent<AudioSource>().Play();
 		Invoke("stopblender",7.4f);
-		StartCoroutine(animationblender());
+		StartCoroutine("animationblender");
 	}
 
 	IEnumerator animationblender()
@@ -238,12 +238,12 @@ public class Blendor_Scene : MonoBehaviour {
 		GameObject.Find("Mainlayer").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,GameObject.Find("Mainlayer").GetComponent<tk2dSprite>().color.a+0.03f);
 		GameObject.Find("item1").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,GameObject.Find("item1").GetComponent<tk2dSprite>().color.a-0.03f);
 		GameObject.Find("innerlayer").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,GameObject.Find("innerlayer").GetComponent<tk2dSprite>().color.a-0.03f);
-		StartCoroutine(animationblender());
+		StartCoroutine("animationblender");
 	}
 
 	void stopblender()
 	{
-
+		StopCoroutine("animationblender");
 		iTween.Stop(GameObject.Find ("needle"));
 		iTween.RotateTo(GameObject.Find("needle"),iTween.Hash("z",0f,"time",3f,"easetype", iTween.EaseType.linear,"delay",0.1f));
 		GameObject.Find("ticktick").GetComponent<AudioSource>().Stop();

@@ -79,13 +79,13 @@ public class Collisiontrigger154 : MonoBehaviour
             GameObject.Find("Box").transform.GetChild(GameManager.Instance.boxcounter).transform.localScale = new Vector3(0f, 0f, 0f);
         }
     }
-    void bottleplaced()
+    void bottleplaced(GameObject bottle)
     {
+        Destroy(bottle, 0.4f);
         Invoke("showbox1slot",0.4f);
     }
     void showbox1slot()
     {
-        Destroy(other1.gameObject);
         GameObject.Find("Box1").transform.GetChild(GameManager.Instance.bottlecounter).transform.localScale = new Vector3(1f, 1f, 1f);
         if (GameManager.Instance.bottlecounter == 30)
         {
@@ -160,7 +160,7 @@ public class Collisiontrigger154 : MonoBehaviour
             other.gameObject.transform.localPosition = new Vector2(-3.862751f, 0.9598413f);
             other.gameObject.transform.localScale = new Vector3(0.7f, 0.7f, 0.7f);
             other.gameObject.transform.parent = transform;
-            iTween.MoveTo(other.gameObject, iTween.Hash("y", -0.67f, "time", 1f, "looptype", iTween.LoopType.none, "oncomplete", "bottleplaced", "oncompletetarget", gameObject));
+            iTween.MoveTo(other.gameObject, iTween.Hash("y", -0.67f, "time", 1f, "looptype", iTween.LoopType.none, "oncomplete", "bottleplaced", "oncompletetarget", gameObject, "oncompleteparams", other.gameObject));
             if (GameManager.Instance.bottlecounter == 9)
             {
                 iTween.MoveTo(GameObject.Find("Bottlesss1"), iTween.Hash("x", 12.4f, "time", 2f, "delay", 0.4f, "easeType", iTween.EaseType.linear, "looptype", iTween.LoopType.none));
