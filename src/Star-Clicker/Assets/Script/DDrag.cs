@@ -641,7 +641,7 @@ GameObject.Find("PickingSound").GetComponent<AudioSource>().Play();
                              {
                                  GameObject.Find("soaplayer").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, GameObject.Find("soaplayer").GetComponent<tk2dSprite>().color.a - 0.005f);
                              }
-                             else if (GameObject.Find("mud").GetComponent<tk2dSprite>().color.a <= 0.1f)
+                             else if (GameObject.Find("soaplayer").GetComponent<tk2dSprite>().color.a <= 0.1f)
                              {
                                  GameObject.Find("showerp").GetComponent<ParticleSystem>().Stop();
                                  GameObject.Find("showersound").GetComponent<AudioSource>().Stop();
