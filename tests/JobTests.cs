@@ -759,6 +759,7 @@ public class JobTests
 			drag bottle3 0,0
 			wait 1.5
 			show bottle2
+			show slot3
 			""");
 		Assert.Contains ("MainLayers: active at 0,0 scale 1,1 rotation 0 sprite \"\" alpha 0", output);
 		Assert.Contains ("bottleSound: active at 0,0 scale 1,1 rotation 0 sound playing", output);
@@ -769,6 +770,7 @@ public class JobTests
 		Assert.Contains ("error: show soap: no object soap", output);
 		Assert.Contains ("error: show bottle: no object bottle", output);
 		Assert.Contains ("error: show bottle2: no object bottle2", output);
+		Assert.Contains ("slot3: active at 0,0 scale 1,1", output);
 	}
 
 	public const string Wires = """

@@ -9,6 +9,7 @@ public class Collisiontrigger154 : MonoBehaviour
     public int i;
     public int j;
     public GameObject other2;
+    int placedbottles;
 
     // Use this for initialization
     void Start () 
@@ -86,10 +87,11 @@ public class Collisiontrigger154 : MonoBehaviour
     }
     void showbox1slot()
     {
-        GameObject.Find("Box1").transform.GetChild(GameManager.Instance.bottlecounter).transform.localScale = new Vector3(1f, 1f, 1f);
-        if (GameManager.Instance.bottlecounter == 30)
+        placedbottles++;
+        GameObject.Find("Box1").transform.GetChild(placedbottles).transform.localScale = new Vector3(1f, 1f, 1f);
+        if (placedbottles == 30)
         {
-            GameObject.Find("Box1").transform.GetChild(GameManager.Instance.bottlecounter).transform.localScale = new Vector3(0f, 0f, 0f);
+            GameObject.Find("Box1").transform.GetChild(placedbottles).transform.localScale = new Vector3(0f, 0f, 0f);
         }
     }
     void OnTriggerEnter2D(Collider2D other)
